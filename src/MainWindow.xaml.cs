@@ -47,13 +47,13 @@ namespace DrariVel
             long ram_per2 = checked((long)(Math.Round((double)((float)Conversion.Int(tot) - Conversion.Int(f_ram.NextValue())))));
             // Used memory as a percentage, for example 6144 / 8192 * 100 = 75.
             b = Conversions.ToLong(Strings.Format((ram_per2) / (double)tot*100, "####"));
-            // The percentage is scaled by 3.14 into degrees, so 75 gives an arc ending at 235.5.
-            ring_ram.EndAngle = (ram_per2) / (double)tot * 100*3.14;
+            // The percentage is scaled by 3.6 into degrees, so 75 gives an arc ending at 270.
+            ring_ram.EndAngle = (ram_per2) / (double)tot * 100*3.6;
             // A rate counter's first NextValue reads 0, so the processor figure is meaningful from
             // the second tick on.
             circle_cpu.Value = m_PerformanceCounter.NextValue();
-            // Free space percentage scaled the same way, for example 40 gives 125.6 degrees.
-            ring_hdd.EndAngle = f_hard.NextValue() * 3.14;
+            // Free space percentage scaled the same way, for example 40 gives 144 degrees.
+            ring_hdd.EndAngle = f_hard.NextValue() * 3.6;
             ram_txt.Text = Conversions.ToString(b);
             cpu_txt.Text = Strings.Format(circle_cpu.Value, "####");
             hdd_txt.Text = Conversions.ToString(hdd_tot);
