@@ -11,15 +11,15 @@ namespace DrariVel
     [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class MainWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector
     {
-        System.Diagnostics.PerformanceCounter m_PerformanceCounter = new System.Diagnostics.PerformanceCounter("Processor", "% Processor Time", "_Total");
-        System.Diagnostics.PerformanceCounter f_ram = new System.Diagnostics.PerformanceCounter("Memory", "Available MBytes", "");
-        System.Diagnostics.PerformanceCounter f_hard = new System.Diagnostics.PerformanceCounter("LogicalDisk", "% Free Space", "_Total");
-        System.Windows.Threading.DispatcherTimer dt = new System.Windows.Threading.DispatcherTimer();
+        System.Diagnostics.PerformanceCounter cpu_counter = new System.Diagnostics.PerformanceCounter("Processor", "% Processor Time", "_Total");
+        System.Diagnostics.PerformanceCounter ram_counter = new System.Diagnostics.PerformanceCounter("Memory", "Available MBytes", "");
+        System.Diagnostics.PerformanceCounter hdd_counter = new System.Diagnostics.PerformanceCounter("LogicalDisk", "% Free Space", "_Total");
+        System.Windows.Threading.DispatcherTimer timer = new System.Windows.Threading.DispatcherTimer();
         /// <summary>
         /// Total physical memory in whole megabytes, for example 8589934592 bytes / 1024 / 1024 =
         /// 8192.
         /// </summary>
-        long tot = Conversions.ToLong(Strings.Format(My.MyWpfExtension.Computer.Info.TotalPhysicalMemory / 1024d / 1024d, "####"));
+        long ram_total = Conversions.ToLong(Strings.Format(My.MyWpfExtension.Computer.Info.TotalPhysicalMemory / 1024d / 1024d, "####"));
 
         public MainWindow()
         {
@@ -30,33 +30,33 @@ namespace DrariVel
         {
             // Sampling starts on Loaded, so the rings and text blocks already exist when the first
             // tick writes to them.
-            dt.Tick += t1_Tick;
-            dt.Interval = new TimeSpan(0, 0, 0, 0, 1000);
-            dt.Start();
+            timer.Tick += timer_Tick;
+            timer.Interval = new TimeSpan(0, 0, 0, 0, 1000);
+            timer.Start();
             ring_ram.EndAngle = 360;
             circle_cpu.Maximum = 100;
             ring_hdd.EndAngle = 360;
 
         }
-        public void t1_Tick(object sender, System.EventArgs e)
+        public void timer_Tick(object sender, System.EventArgs e)
         {
-            long b;
-            long hdd_tot;
-            hdd_tot = Conversions.ToLong(Strings.Format(f_hard.NextValue(), ""));
+            long ram_percent;
+            long hdd_free;
+            hdd_free = Conversions.ToLong(Strings.Format(hdd_counter.NextValue(), ""));
             // Used memory in megabytes is total minus available, for example 8192 - 2048 = 6144.
-            long ram_per2 = checked((long)(Math.Round((double)((float)Conversion.Int(tot) - Conversion.Int(f_ram.NextValue())))));
+            long ram_used = checked((long)(Math.Round((double)((float)Conversion.Int(ram_total) - Conversion.Int(ram_counter.NextValue())))));
             // Used memory as a percentage, for example 6144 / 8192 * 100 = 75.
-            b = Conversions.ToLong(Strings.Format((ram_per2) / (double)tot*100, "####"));
+            ram_percent = Conversions.ToLong(Strings.Format((ram_used) / (double)ram_total*100, "####"));
             // The percentage is scaled by 3.6 into degrees, so 75 gives an arc ending at 270.
-            ring_ram.EndAngle = (ram_per2) / (double)tot * 100*3.6;
+            ring_ram.EndAngle = (ram_used) / (double)ram_total * 100*3.6;
             // A rate counter's first NextValue reads 0, so the processor figure is meaningful from
             // the second tick on.
-            circle_cpu.Value = m_PerformanceCounter.NextValue();
+            circle_cpu.Value = cpu_counter.NextValue();
             // Free space percentage scaled the same way, for example 40 gives 144 degrees.
-            ring_hdd.EndAngle = f_hard.NextValue() * 3.6;
-            ram_txt.Text = Conversions.ToString(b);
+            ring_hdd.EndAngle = hdd_counter.NextValue() * 3.6;
+            ram_txt.Text = Conversions.ToString(ram_percent);
             cpu_txt.Text = Strings.Format(circle_cpu.Value, "####");
-            hdd_txt.Text = Conversions.ToString(hdd_tot);
+            hdd_txt.Text = Conversions.ToString(hdd_free);
         }
 
         private void minimize_MouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
