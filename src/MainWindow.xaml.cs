@@ -40,15 +40,13 @@ namespace DrariVel
         }
         public void timer_Tick(object sender, System.EventArgs e)
         {
-            long ram_percent;
-            long hdd_free;
-            hdd_free = Conversions.ToLong(Strings.Format(hdd_counter.NextValue(), ""));
+            long hdd_free = Conversions.ToLong(Strings.Format(hdd_counter.NextValue(), ""));
             // Used memory in megabytes is total minus available, for example 8192 - 2048 = 6144.
-            long ram_used = checked((long)(Math.Round((double)((float)Conversion.Int(ram_total) - Conversion.Int(ram_counter.NextValue())))));
+            long ram_used = checked((long)Math.Round(Conversion.Int(ram_total) - Conversion.Int(ram_counter.NextValue())));
             // Used memory as a percentage, for example 6144 / 8192 * 100 = 75.
-            ram_percent = Conversions.ToLong(Strings.Format((ram_used) / (double)ram_total*100, "####"));
+            long ram_percent = Conversions.ToLong(Strings.Format(ram_used / (double)ram_total*100, "####"));
             // The percentage is scaled by 3.6 into degrees, so 75 gives an arc ending at 270.
-            ring_ram.EndAngle = (ram_used) / (double)ram_total * 100*3.6;
+            ring_ram.EndAngle = ram_used / (double)ram_total * 100*3.6;
             // A rate counter's first NextValue reads 0, so the processor figure is meaningful from
             // the second tick on.
             circle_cpu.Value = cpu_counter.NextValue();
